@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 
 namespace DevedeLauncher
@@ -29,13 +30,12 @@ namespace DevedeLauncher
                     Process sp_devede;
 
                     sp_devede=new Process();
-                    // A bare file name is resolved by the process launcher, not against this
-                    // launcher's own folder.
-                    sp_devede.StartInfo.FileName="devede.exe";
+                    // devede.exe is started from this launcher's own folder, whatever the working directory.
+                    sp_devede.StartInfo.FileName=Path.Combine(Application.StartupPath,"devede.exe");
                     sp_devede.StartInfo.Arguments="-imgburn";
                     sp_devede.Start();
                 }
-                else Process.Start("devede.exe");
+                else Process.Start(Path.Combine(Application.StartupPath,"devede.exe"));
             }
             catch(Exception e)
             {
